@@ -1,0 +1,51 @@
+using System;
+using System.IO;
+using System.Runtime.Serialization;
+
+namespace CalnoNix
+{
+    /// <summary>
+    /// Because the saved types are [Serializable] without data contracts, every field is written,
+    /// including property backing fields. Renaming a field or property therefore changes the file
+    /// layout.
+    /// </summary>
+    class SerializeHelper
+    {
+        public static void Serialize<T>(T o, string filePath)
+        {
+            try
+            {
+                DataContractSerializer serializer = new DataContractSerializer(typeof(T));
+                // FileMode.Create empties an existing file before anything is written.
+                Stream fileStream = new FileStream(filePath, FileMode.Create, FileAccess.Write, FileShare.None);
+                serializer.WriteObject(fileStream, o); //序列化对象
+                fileStream.Flush();
+                fileStream.Close(); 
+            }
+            catch (Exception ex)
+            { 
+            }
+        }
+
+        /// <summary>
+        /// Unlike Serialize, this passes errors on to the caller. Both Init methods catch them and
+        /// fall back to defaults.
+        /// </summary>
+        public static T DeSerialize<T>(string filePath)
+        {
+            try
+            {
+                DataContractSerializer serializer = new DataContractSerializer(typeof(T));
+                Stream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.Read);
+                T obj = (T)serializer.ReadObject(fileStream);
+                fileStream.Flush();
+                fileStream.Close();
+                return obj;
+            }
+            catch (Exception ex)
+            {
+                throw ex;
+            }
+        }
+    }
+}
