@@ -401,6 +401,9 @@ namespace CalnoNix
         {
             ConfigVal.Init();           // 系统配置初始化
             MsgProcess.Init();
+            ConfigVal.sp = sph;         // 默认串口, so the handlers find a port before the first Link
+            sph.OnSend = OnSend;        // TX/RX指示灯
+            sph.OnReceive = OnReceive;
             QuickSet.Init();
             Programming.Init();         // 编程模块初始化
             AutoTest.Init();            // 自动测试模块初始化
