@@ -376,8 +376,8 @@ namespace CalnoNix
             if (this.rbtnPgStep.Checked)
             {
                 // Step mode sends only the setpoint of the selected row. It then moves the
-                // selection to the next row, wrapping to row 0 after the last one. Logging stops
-                // and the input is switched off right after the setpoint is queued.
+                // selection to the next row, wrapping to row 0 after the last one. The input stays
+                // on at that value and logging goes on until Stop.
                 int rowId = this.dgvPgData.CurrentRow.Index;
                 switch (ConfigVal.modeType)
                 {
@@ -406,8 +406,6 @@ namespace CalnoNix
                     this.dgvPgData.CurrentCell = this.dgvPgData.Rows[0].Cells[0];
                 }
                 this.btnPgRun.Enabled = true;
-                ConfigVal.timerSave.Stop();
-                MsgProcess.AddMsg(new MsgStruct { SendMsg = Orders.Input(false) });
                 return;
             }
             else if (this.rbtnPgContinuous.Checked)

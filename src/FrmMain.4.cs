@@ -92,6 +92,7 @@ namespace CalnoNix
                                 WaitMsg = true,
                                 OnReceiveEvent = delegate(string receiveMsg)
                                 {
+                                    AutoTestRecord(i, autoTestItem, receiveMsg);
                                     semaphore.Release();
                                 }
                             });
@@ -103,6 +104,7 @@ namespace CalnoNix
                                 WaitMsg = true,
                                 OnReceiveEvent = delegate(string receiveMsg)
                                 {
+                                    AutoTestRecord(i, autoTestItem, receiveMsg);
                                     semaphore.Release();
                                 }
                             });
@@ -114,6 +116,7 @@ namespace CalnoNix
                                 WaitMsg = true,
                                 OnReceiveEvent = delegate(string receiveMsg)
                                 {
+                                    AutoTestRecord(i, autoTestItem, receiveMsg);
                                     semaphore.Release();
                                 }
                             });
@@ -125,6 +128,7 @@ namespace CalnoNix
                                 WaitMsg = true,
                                 OnReceiveEvent = delegate(string receiveMsg)
                                 {
+                                    AutoTestRecord(i, autoTestItem, receiveMsg);
                                     semaphore.Release();
                                 }
                             });
@@ -155,6 +159,25 @@ namespace CalnoNix
             });
             th.Start();
 
+        }
+
+        /// <summary>
+        /// Records a Run step's reading and its Pass or Fail in the step and in its row, as
+        /// btnAtStep_Click does. A reply that is not a number leaves both as they were.
+        /// </summary>
+        private void AutoTestRecord(int rowId, AutoTestItem item, string recMsg)
+        {
+            try
+            {
+                item.ActualVal = double.Parse(recMsg);
+                item.TestResult = (item.ActualVal >= item.MinVal && item.ActualVal <= item.MaxVal) ? "Pass" : "Fail";
+                this.Invoke(new Action(() =>
+                {
+                    this.dgvAtData.Rows[rowId].Cells["实际值"].Value = item.ActualVal;
+                    this.dgvAtData.Rows[rowId].Cells["通过"].Value = item.TestResult;
+                }));
+            }
+            catch { }
         }
 
         #endregion

@@ -25,7 +25,7 @@ namespace CalnoNix
                 double StartScan = double.Parse(this.txtStartScan.Text);
                 double StopScan = double.Parse(this.txtStopScan.Text);
                 double StepScan = double.Parse(this.txtStepScan.Text);
-                int DelayScan = int.Parse(this.txtDelayScan.Text);
+                double DelayScan = double.Parse(this.txtDelayScan.Text);
                 // A zero step would never move cntVal toward StopScan, so both counting loops and
                 // the worker loops would spin forever.
                 if (StepScan == 0)
@@ -105,16 +105,15 @@ namespace CalnoNix
                                     //正扫描（步长大于0）
                                     if (StepScan > 0)
                                     {
-                                        // One setpoint per pass. The value sent after the loop is
-                                        // the first one that reached or passed StopScan, so with 0
-                                        // to 1 in steps of 0.3 the values sent are 0, 0.3, 0.6,
-                                        // 0.9 and then 1.2.
+                                        // One setpoint per pass below StopScan; StopScan itself is
+                                        // sent after the loop, so with 0 to 1 in steps of 0.3 the
+                                        // values sent are 0, 0.3, 0.6, 0.9 and then 1.
                                         while (val < StopScan)
                                         {
                                             //设置电流
                                             MsgProcess.AddMsg(new MsgStruct() { SendMsg = Orders.SetCurrent(val) });
                                             //延时等待数据更新
-                                            Thread.Sleep(DelayScan * 1000);
+                                            Thread.Sleep((int)Math.Round(DelayScan * 1000));
                                             // The value is advanced before the progress update, so
                                             // the bar counts finished steps. iStep reaches iCnt on
                                             // the last pass.
@@ -124,7 +123,7 @@ namespace CalnoNix
                                         }
 
                                         //赋终值后退出
-                                        MsgProcess.AddMsg(new MsgStruct() { SendMsg = Orders.SetCurrent(val) });
+                                        MsgProcess.AddMsg(new MsgStruct() { SendMsg = Orders.SetCurrent(StopScan) });
                                     }
                                     //回扫（步长小于0）
                                     else if (StepScan < 0)
@@ -136,14 +135,14 @@ namespace CalnoNix
                                              //设置电流
                                             MsgProcess.AddMsg(new MsgStruct() { SendMsg = Orders.SetCurrent(val) });
                                             //延时等待数据更新
-                                            Thread.Sleep(DelayScan * 1000);
+                                            Thread.Sleep((int)Math.Round(DelayScan * 1000));
                                             val += StepScan;
                                             //进度
                                             this.Invoke(new Action(delegate() { this.barScan.Value = ++iStep; }));
                                         }
 
                                         //赋终值后退出
-                                        MsgProcess.AddMsg(new MsgStruct() { SendMsg = Orders.SetCurrent(val) });
+                                        MsgProcess.AddMsg(new MsgStruct() { SendMsg = Orders.SetCurrent(StopScan) });
                                     }
                                    
                                     //状态恢复
@@ -189,14 +188,14 @@ namespace CalnoNix
                                             //设置功率
                                             MsgProcess.AddMsg(new MsgStruct() { SendMsg = Orders.SetPower(val) });
                                             //延时等待数据更新
-                                            Thread.Sleep(DelayScan * 1000);
+                                            Thread.Sleep((int)Math.Round(DelayScan * 1000));
                                             val += StepScan;
                                             //进度
                                             this.Invoke(new Action(delegate() { this.barScan.Value = ++iStep; }));
                                         }
 
                                         //赋终值后退出
-                                        MsgProcess.AddMsg(new MsgStruct() { SendMsg = Orders.SetPower(val) });
+                                        MsgProcess.AddMsg(new MsgStruct() { SendMsg = Orders.SetPower(StopScan) });
                                     }
                                     //回扫（步长小于0）
                                     else if (StepScan < 0)
@@ -206,14 +205,14 @@ namespace CalnoNix
                                             //设置功率
                                             MsgProcess.AddMsg(new MsgStruct() { SendMsg = Orders.SetPower(val) });
                                             //延时等待数据更新
-                                            Thread.Sleep(DelayScan * 1000);
+                                            Thread.Sleep((int)Math.Round(DelayScan * 1000));
                                             val += StepScan;
                                             //进度
                                             this.Invoke(new Action(delegate() { this.barScan.Value = ++iStep; }));
                                         }
 
                                         //赋终值后退出
-                                        MsgProcess.AddMsg(new MsgStruct() { SendMsg = Orders.SetPower(val) });
+                                        MsgProcess.AddMsg(new MsgStruct() { SendMsg = Orders.SetPower(StopScan) });
                                     }
 
                                     //状态恢复
@@ -252,14 +251,14 @@ namespace CalnoNix
                                             //设置电阻
                                             MsgProcess.AddMsg(new MsgStruct() { SendMsg = Orders.SetRes(val) });
                                             //延时等待数据更新
-                                            Thread.Sleep(DelayScan * 1000);
+                                            Thread.Sleep((int)Math.Round(DelayScan * 1000));
                                             val += StepScan;
                                             //进度
                                             this.Invoke(new Action(delegate() { this.barScan.Value = ++iStep; }));
                                         }
 
                                         //赋终值后退出
-                                        MsgProcess.AddMsg(new MsgStruct() { SendMsg = Orders.SetRes(val) });
+                                        MsgProcess.AddMsg(new MsgStruct() { SendMsg = Orders.SetRes(StopScan) });
                                     }
                                     //回扫（步长小于0）
                                     else if (StepScan < 0)
@@ -269,14 +268,14 @@ namespace CalnoNix
                                             //设置电阻
                                             MsgProcess.AddMsg(new MsgStruct() { SendMsg = Orders.SetRes(val) });
                                             //延时等待数据更新
-                                            Thread.Sleep(DelayScan * 1000);
+                                            Thread.Sleep((int)Math.Round(DelayScan * 1000));
                                             val += StepScan;
                                             //进度
                                             this.Invoke(new Action(delegate() { this.barScan.Value = ++iStep; }));
                                         }
 
                                         //赋终值后退出
-                                        MsgProcess.AddMsg(new MsgStruct() { SendMsg = Orders.SetRes(val) });
+                                        MsgProcess.AddMsg(new MsgStruct() { SendMsg = Orders.SetRes(StopScan) });
                                     }
 
                                     //状态恢复
@@ -315,14 +314,14 @@ namespace CalnoNix
                                             //设置电压
                                             MsgProcess.AddMsg(new MsgStruct() { SendMsg = Orders.SetVolt(val) });
                                             //延时等待数据更新
-                                            Thread.Sleep(DelayScan * 1000);
+                                            Thread.Sleep((int)Math.Round(DelayScan * 1000));
                                             val += StepScan;
                                             //进度
                                             this.Invoke(new Action(delegate() { this.barScan.Value = ++iStep; }));
                                         }
 
                                         //赋终值后退出
-                                        MsgProcess.AddMsg(new MsgStruct() { SendMsg = Orders.SetVolt(val) });
+                                        MsgProcess.AddMsg(new MsgStruct() { SendMsg = Orders.SetVolt(StopScan) });
                                     }
                                     //回扫（步长小于0）
                                     else if (StepScan < 0)
@@ -332,14 +331,14 @@ namespace CalnoNix
                                             //设置电压
                                             MsgProcess.AddMsg(new MsgStruct() { SendMsg = Orders.SetVolt(val) });
                                             //延时等待数据更新
-                                            Thread.Sleep(DelayScan * 1000);
+                                            Thread.Sleep((int)Math.Round(DelayScan * 1000));
                                             val += StepScan;
                                             //进度
                                             this.Invoke(new Action(delegate() { this.barScan.Value = ++iStep; }));
                                         }
 
                                         //赋终值后退出
-                                        MsgProcess.AddMsg(new MsgStruct() { SendMsg = Orders.SetVolt(val) });
+                                        MsgProcess.AddMsg(new MsgStruct() { SendMsg = Orders.SetVolt(StopScan) });
                                     }
 
                                     //状态恢复
