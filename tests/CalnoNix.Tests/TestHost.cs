@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -116,13 +117,25 @@ namespace CalnoNix.Tests
         /// </summary>
         public static void Raise(Control control, string onEvent, EventArgs e)
         {
-            Ui(() => typeof(Control).GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e }));
+            Ui(() => control.GetType().GetMethod(onEvent, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { e }));
         }
 
         public static void Click(string controlName)
         {
             Control control = Field<Control>(controlName);
             Ui(() => { if (control is Button) ((Button)control).PerformClick(); else typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty }); });
+        }
+
+        /// <summary>
+        /// Runs open on the UI thread without waiting, as a click that shows a modal dialog, and
+        /// returns the dialog once it is up.
+        /// </summary>
+        public static T Dialog<T>(Action open) where T : Form
+        {
+            Main.BeginInvoke(open);
+            T dialog = null;
+            WaitFor(() => (dialog = Application.OpenForms.OfType<T>().FirstOrDefault()) != null && dialog.Visible);
+            return dialog;
         }
 
         /// <summary>
@@ -136,9 +149,12 @@ namespace CalnoNix.Tests
             {
                 ConfigVal.LinkType = "NET";
                 ConfigVal.IP = "127.0.0.1";
+                Ui(() => Field<ToolStripStatusLabel>("stxtModel").Text = "");
                 Ui(() => Field<ToolStripButton>("btnLink").PerformClick());
+                WaitFor(() => ConfigVal.sp.IsLink && Field<ToolStripStatusLabel>("stxtModel").Text.StartsWith("[Model]"));
+                // Lets the link's one-second watchdog pass before a test may unlink.
+                Thread.Sleep(1200);
             }
-            WaitFor(() => ConfigVal.sp.IsLink && Field<ToolStripStatusLabel>("stxtModel").Text.StartsWith("[Model]"));
         }
 
         /// <summary>
