@@ -30,7 +30,7 @@ namespace CalnoNix.Tests
             Assert.Equal("115200", AppHelper.GetValue("Baud"));
             Assert.Equal("/tmp/calnonix-data", AppHelper.GetValue("SavePath"));
             Assert.Equal("100", AppHelper.GetValue("SaveCycle"));
-            Assert.Equal(100, ConfigVal.timerSave.Interval);
+            WaitFor(() => ConfigVal.timerSave.Interval == 100);
 
             set = Dialog<FrmSet>(() => Field<ToolStripButton>("btnSystemSet").PerformClick());
             Assert.Equal("115200", Ui(() => Field<ComboBox>(set, "cbBaud").Text));

@@ -36,8 +36,8 @@ namespace CalnoNix.Tests
             {
                 server.StartPty(PtyLink);
                 ptyStarted = true;
-                WaitFor(() => System.IO.File.Exists(PtyLink));
             }
+            WaitFor(() => System.IO.File.Exists(PtyLink));
         }
 
         /// <summary>
