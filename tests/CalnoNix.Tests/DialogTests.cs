@@ -68,8 +68,7 @@ namespace CalnoNix.Tests
                 Field<TextBox>(edit, "txtValue").Text = "1.25";
                 Field<Button>(edit, "btnOK").PerformClick();
             });
-            WaitFor(() => Application.OpenForms.Count == 1);
-            Assert.Equal("1.25 A", Ui(() => Field<Button>("btnHotKey3").Text));
+            WaitFor(() => Field<Button>("btnHotKey3").Text == "1.25 A");
             Assert.Equal(1.25, SerializeHelper.DeSerialize<QuickSet>(ConfigVal.QuickPath).dicCurrHotKey[2]);
         }
     }

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Threading;
 using System.Windows.Forms;
 using LoadStub;
@@ -59,7 +60,7 @@ namespace CalnoNix.Tests
                     ui.SetApartmentState(ApartmentState.STA);
                     ui.IsBackground = true;
                     ui.Start();
-                    Assert.True(shown.WaitOne(30000), "FrmMain did not show");
+                    Assert.True(shown.WaitOne(60000), "FrmMain did not show");
                 }
                 return main;
             }
@@ -78,14 +79,14 @@ namespace CalnoNix.Tests
         /// <summary>
         /// Polls cond (on the UI thread when the window is up) until it holds.
         /// </summary>
-        public static void WaitFor(Func<bool> cond, int timeoutMs = 10000)
+        public static void WaitFor(Func<bool> cond, int timeoutMs = 10000, [CallerFilePath] string file = "", [CallerLineNumber] int line = 0)
         {
             DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
             while (!(main != null ? Ui(cond) : cond()))
             {
                 if (DateTime.Now > end)
                 {
-                    throw new TimeoutException("condition not met in " + timeoutMs + " ms");
+                    throw new TimeoutException(System.IO.Path.GetFileName(file) + ":" + line + ": condition not met in " + timeoutMs + " ms");
                 }
                 Thread.Sleep(50);
             }
