@@ -1098,6 +1098,7 @@ namespace CalnoNix
             this.btnDynamic1.TabIndex = 0;
             this.btnDynamic1.Text = "Dynamic 1";
             this.btnDynamic1.UseVisualStyleBackColor = true;
+            this.btnDynamic1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnDynamic_MouseDown);
             // 
             // panel17
             // 
@@ -1118,6 +1119,7 @@ namespace CalnoNix
             this.btnDynamic2.TabIndex = 0;
             this.btnDynamic2.Text = "Dynamic 2";
             this.btnDynamic2.UseVisualStyleBackColor = true;
+            this.btnDynamic2.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnDynamic_MouseDown);
             // 
             // panel18
             // 
@@ -1138,6 +1140,7 @@ namespace CalnoNix
             this.btnDynamic3.TabIndex = 0;
             this.btnDynamic3.Text = "Dynamic 3";
             this.btnDynamic3.UseVisualStyleBackColor = true;
+            this.btnDynamic3.MouseDown += new System.Windows.Forms.MouseEventHandler(this.btnDynamic_MouseDown);
             // 
             // panel19
             // 

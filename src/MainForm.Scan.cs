@@ -402,10 +402,58 @@ namespace CalnoNix
         }
 
         /// <summary>
+        /// 动态设置按下：右键编辑，左键发送
+        /// </summary>
+        private void btnDynamic_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (!ConfigVal.sp.IsLink)
+            {
+                return;
+            }
+            // The preset index comes from the button name: btnDynamic1 maps to 0.
+            int index = int.Parse((sender as Button).Name.Replace("btnDynamic", "")) - 1;
+            if (e.Button == MouseButtons.Right)
+            {
+                new FrmSetDynamic(index).ShowDialog();
+            }
+            else if (e.Button == MouseButtons.Left)
+            {
+                MsgProcess.AddMsg(new MsgStruct() { SendMsg = Orders.SetDynamic(ConfigVal.quickSet.dicDynamicSet[index]) });
+            }
+        }
+
+        /// <summary>
         /// 执行动态测试
         /// </summary>
         private void btnRunDynamic_Click(object sender, EventArgs e)
         {
+            //未连接，直接返回
+            if (!ConfigVal.sp.IsLink)
+            {
+                return;
+            }
+
+            //动态方式：连续、脉冲、翻转
+            string mode = "CONT";
+            if (this.rbtnDPulse.Checked)
+            {
+                mode = "PULS";
+            }
+            else if (this.rbtnDFlip.Checked)
+            {
+                mode = "TOGG";
+            }
+            MsgProcess.AddMsg(new MsgStruct() { SendMsg = Orders.SetDynamicMode(mode) });
+
+            //开启动态及输出
+            MsgProcess.AddMsg(new MsgStruct() { SendMsg = Orders.Dynamic(true) });
+            MsgProcess.AddMsg(new MsgStruct() { SendMsg = Orders.Input(true) });
+
+            //脉冲、翻转需触发一次
+            if (mode != "CONT")
+            {
+                MsgProcess.AddMsg(new MsgStruct() { SendMsg = Orders.TRG() });
+            }
         }
 
         /// <summary>
@@ -413,6 +461,15 @@ namespace CalnoNix
         /// </summary>
         private void btnStopDynamic_Click(object sender, EventArgs e)
         {
+            //未连接，直接返回
+            if (!ConfigVal.sp.IsLink)
+            {
+                return;
+            }
+
+            //关闭动态及输出
+            MsgProcess.AddMsg(new MsgStruct() { SendMsg = Orders.Dynamic(false) });
+            MsgProcess.AddMsg(new MsgStruct() { SendMsg = Orders.Input(false) });
         }
 
         /// <summary>

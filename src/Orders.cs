@@ -245,5 +245,30 @@ namespace CalnoNix
             return string.Format("BATT:VAL {0}", dVal);
         }
         #endregion
+
+        #region 动态测试
+
+        //设置动态参数
+        public static string SetDynamic(DynamicSet ds)
+        {
+            return string.Format("DYN:PARA {0},{1},{2},{3},{4},{5}", ds.CurrA, ds.PulseWidthA, ds.RisingEdge, ds.CurrB, ds.PulseWidthB, ds.FallingEdge);
+        }
+
+        //设置动态方式 CONT连续 PULS脉冲 TOGG翻转
+        public static string SetDynamicMode(string mode)
+        {
+            return "DYN:MODE " + mode;
+        }
+
+        //开关动态测试
+        public static string Dynamic(bool bOpen)
+        {
+            if (bOpen)
+                return "DYN 1";
+            else
+                return "DYN 0";
+        }
+
+        #endregion
     }
 }
