@@ -597,7 +597,8 @@ namespace CalnoNix
         }
 
         /// <summary>
-        /// Called on the queue thread, so the box is written through Invoke. A reply that is not a
+        /// Called on the queue thread, so the box is written through BeginInvoke, which does not hold
+        /// the queue when the window has just closed. A reply that is not a
         /// number is skipped.
         /// </summary>
         private void ShowReading(TextBox txt, string recMsg)
@@ -607,7 +608,7 @@ namespace CalnoNix
             {
                 return;
             }
-            this.Invoke(new Action(() =>
+            this.BeginInvoke(new Action(() =>
             {
                 txt.Text = val.ToString("0.000");
             }));
