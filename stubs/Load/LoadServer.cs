@@ -39,6 +39,8 @@ namespace LoadStub
         public void Start()
         {
             listener = new TcpListener(IPAddress.Loopback, port);
+            // A run right after another finds the port's old connections still in TIME_WAIT.
+            listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
             listener.Start();
             running = true;
             new Thread(AcceptLoop) { IsBackground = true }.Start();
