@@ -124,7 +124,14 @@ namespace CalnoNix.Tests
         public static void Click(string controlName)
         {
             Control control = Field<Control>(controlName);
-            Ui(() => { if (control is Button) ((Button)control).PerformClick(); else typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { EventArgs.Empty }); });
+            if (control is Button)
+            {
+                Ui(() => ((Button)control).PerformClick());
+            }
+            else
+            {
+                Raise(control, "OnClick", EventArgs.Empty);
+            }
         }
 
         /// <summary>
