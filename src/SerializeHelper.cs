@@ -36,11 +36,13 @@ namespace CalnoNix
             try
             {
                 DataContractSerializer serializer = new DataContractSerializer(typeof(T));
-                Stream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.Read);
+                using (Stream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.Read))
+                {
                 T obj = (T)serializer.ReadObject(fileStream);
                 fileStream.Flush();
                 fileStream.Close();
                 return obj;
+                }
             }
             catch (Exception ex)
             {

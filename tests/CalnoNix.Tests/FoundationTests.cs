@@ -105,6 +105,9 @@ namespace CalnoNix.Tests
             Assert.Equal(10, ConfigVal.programming.CRProg.TotalCnt);
             Assert.Equal(10, ConfigVal.AutoTest.Item.Count);
             Assert.Equal(BatteryTestMode.CC, ConfigVal.BatteryTest.Items[9].TestMode);
+            // The next Save overwrites the bad file.
+            AutoTest.Save();
+            Assert.Equal(10, SerializeHelper.DeSerialize<AutoTest>(ConfigVal.AutoTestPath).TotalCnt);
         }
 
         [Fact]
