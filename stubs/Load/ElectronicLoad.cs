@@ -42,19 +42,8 @@ namespace LoadStub
         public string Mode { get { lock (sync) return mode; } }
         public double Volt { get { lock (sync) return volt; } }
         public double Curr { get { lock (sync) return curr; } }
-        public double Res { get { lock (sync) return res; } }
-        public double Power { get { lock (sync) return power; } }
         public bool Input { get { lock (sync) return input; } }
-        public bool Short { get { lock (sync) return shortOn; } }
-        public bool Sense { get { lock (sync) return sense; } }
-        public double BattStopVolt { get { lock (sync) return battStopVolt; } }
-        public double BattStopCap { get { lock (sync) return battStopCap; } }
-        public double BattStopTime { get { lock (sync) return battStopTime; } }
-        public string BattMode { get { lock (sync) return battMode; } }
-        public string BattUnit { get { lock (sync) return battUnit; } }
-        public double BattVal { get { lock (sync) return battVal; } }
         public double BattTime { get { lock (sync) return battTime; } }
-        public double BattCap { get { lock (sync) return battCap; } }
         public double[] DynPara { get { lock (sync) return (double[])dynPara.Clone(); } }
         public string DynMode { get { lock (sync) return dynMode; } }
         public bool DynOn { get { lock (sync) return dynOn; } }
