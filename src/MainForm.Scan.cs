@@ -390,14 +390,17 @@ namespace CalnoNix
                 //中止线程
                 if (tRunScan != null && tRunScan.IsAlive)
                 {
-                    // Abort skips the worker's own restore block, so the button and the timer are
-                    // handled right here.
+                    // Abort skips the worker's own restore block, so the state, the button, the
+                    // timer and the output are handled right here.
                     tRunScan.Abort();
                 }
+                ConfigVal.TestStatus = enTestStatus.Wait;
                 //按钮打开
                 this.btnRunScan.Enabled = true;
                 //关闭计时器
                 ConfigVal.timerSave.Stop();
+                //关闭输出
+                MsgProcess.AddMsg(new MsgStruct() { SendMsg = Orders.Input(false) });
             }
         }
 

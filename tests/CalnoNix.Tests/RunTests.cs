@@ -85,22 +85,16 @@ namespace CalnoNix.Tests
             Type("txtStopScan", "10");
             Type("txtStepScan", "1");
             Type("txtDelayScan", "5");
-            try
-            {
-                TestHost.Load.ClearLog();
-                TestHost.Click("btnRunScan");
-                TestHost.WaitFor(() => Sets().Contains("CURRent 0"));
-                TestHost.Click("btnStopScan");
-                Assert.True(TestHost.Ui(() => TestHost.Field<Button>("btnRunScan").Enabled));
-                TestHost.WaitFor(() => !TestHost.Field<Thread>("tRunScan").IsAlive, 2000);
-                Assert.False(ConfigVal.timerSave.Enabled);
-                Assert.Equal(new[] { "INPUT 1", "CURRent 0" }, Sets());
-            }
-            finally
-            {
-                // The scan's Stop sends no INPUT 0, so the stand-in is put back here.
-                TestHost.Load.Execute("INPUT 0");
-            }
+            TestHost.Load.ClearLog();
+            TestHost.Click("btnRunScan");
+            TestHost.WaitFor(() => Sets().Contains("CURRent 0"));
+            TestHost.Click("btnStopScan");
+            Assert.True(TestHost.Ui(() => TestHost.Field<Button>("btnRunScan").Enabled));
+            TestHost.WaitFor(() => !TestHost.Field<Thread>("tRunScan").IsAlive, 2000);
+            Assert.False(ConfigVal.timerSave.Enabled);
+            Assert.Equal(enTestStatus.Wait, ConfigVal.TestStatus);
+            TestHost.WaitFor(() => Sets().Contains("INPUT 0"));
+            Assert.Equal(new[] { "INPUT 1", "CURRent 0", "INPUT 0" }, Sets());
         }
 
         [Fact]
