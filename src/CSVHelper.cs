@@ -38,7 +38,7 @@ namespace CalnoNix
 
                 string directoryPath = Path.GetDirectoryName(strFileName);
                 // A bare file name gives an empty directory path, which makes CreateDirectory
-                // throw, and the row is silently dropped.
+                // throw, and the error goes on to the caller.
                 if (!Directory.Exists(directoryPath))
                 {
                     Directory.CreateDirectory(directoryPath);
@@ -48,8 +48,8 @@ namespace CalnoNix
                 if (!File.Exists(strFileName))
                 {
                     StringBuilder sbTitle = new StringBuilder();
-                    // InitCSVHeader must be called first; with a null header this throws and the
-                    // catch drops the row.
+                    // InitCSVHeader must be called first; with a null header this throws and no
+                    // row is written.
                     foreach (string str in _ltCSVHeader)
                     {
                         if (sbTitle.Length == 0)
@@ -87,7 +87,8 @@ namespace CalnoNix
             }
             catch
             {
-
+                // The caller learns that the row was not written.
+                throw;
             }
         }
     }

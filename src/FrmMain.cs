@@ -452,8 +452,17 @@ namespace CalnoNix
                         // reply writes nothing and leaves SaveCnt unchanged.
                         strCurrent = recMsg;
                         //保存到本地
-                        CSVHelper.CSVSave(ConfigVal.SavePath + @"\" + ConfigVal.SaveFileName
+                        try
+                        {
+                            CSVHelper.CSVSave(ConfigVal.SavePath + @"\" + ConfigVal.SaveFileName
                                                 , new List<string>() { (int.Parse(ConfigVal.SaveCycle) * ConfigVal.SaveCnt).ToString(), strCurrent, strVolt });
+                        }
+                        catch (Exception ex)
+                        {
+                            // A row that cannot be written stops the log and says why.
+                            ConfigVal.timerSave.Stop();
+                            this.BeginInvoke(new Action(() => MessageBox.Show("保存失败！" + ex.Message)));
+                        }
                         ConfigVal.SaveCnt++;
                     }
                 };

@@ -98,6 +98,47 @@ namespace CalnoNix.Tests
         }
 
         [Fact]
+        public void ALogRowThatCannotBeWrittenStopsTheLogWithAMessage()
+        {
+            TestHost.Connect();
+            TestHost.LoadState("CURRENT", "INPUT 0");
+            Tab(0);
+            Type("txtStartScan", "0");
+            Type("txtStopScan", "1");
+            Type("txtStepScan", "0.5");
+            Type("txtDelayScan", "1");
+            // The data folder is a file, so no row can be written.
+            string notAFolder = Path.GetTempFileName();
+            string cycle = ConfigVal.SaveCycle;
+            ConfigVal.SavePath = notAFolder;
+            ConfigVal.SaveCycle = "100";
+            ConfigVal.timerSave.Interval = int.Parse(ConfigVal.SaveCycle);
+            try
+            {
+                Button run = TestHost.Field<Button>("btnRunScan");
+                TestHost.Click("btnRunScan");
+                TestHost.WaitFor(() => Application.OpenForms.Count > 1);
+                Assert.False(ConfigVal.timerSave.Enabled);
+                Assert.False(TestHost.Ui(() => run.Enabled));
+                TestHost.WaitFor(() =>
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != TestHost.Main).ToList())
+                    {
+                        box.Close();
+                    }
+                    return run.Enabled && Application.OpenForms.Count == 1;
+                });
+            }
+            finally
+            {
+                ConfigVal.SavePath = string.Empty;
+                ConfigVal.SaveCycle = cycle;
+                ConfigVal.timerSave.Interval = int.Parse(ConfigVal.SaveCycle);
+                File.Delete(notAFolder);
+            }
+        }
+
+        [Fact]
         public void ADescendingScanEndsOnTheStopValueAndAZeroStepSendsNothing()
         {
             TestHost.Connect();
