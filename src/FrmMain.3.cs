@@ -16,17 +16,17 @@ namespace CalnoNix
         private void btnAtSet_Click(object sender, EventArgs e)
         {
             // These come straight from the combo box text. int.Parse throws if the text is empty
-            // or not a number.
+            // or not a number. They are stored, so both passes below use the range shown even when
+            // it was picked without opening the drop-down.
             int StartStep = int.Parse(this.cbxAtStart.Text),
                 EndStep = int.Parse(this.cbxAtEnd.Text);
+            ConfigVal.AutoTest.StartStep = StartStep;
+            ConfigVal.AutoTest.EndStep = EndStep;
 
             for (int i = StartStep; i <= EndStep; i++)
             {
                 if (ConfigVal.AutoTest.bWorkMode)
                 {
-                    // This pass uses the range shown in the combo boxes. The pass below uses the
-                    // range stored in ConfigVal.AutoTest, which is only updated when a drop-down
-                    // closes.
                     ConfigVal.AutoTest.Item[i - 1].WorkMode = ConfigVal.AutoTest.WorkMode;
                 }
             }
@@ -250,17 +250,18 @@ namespace CalnoNix
         }
 
         /// <summary>
-        /// The start step is only stored when the drop-down list closes, not on every text change.
+        /// The start step is stored when the drop-down list closes and by Set, not on every text
+        /// change.
         /// </summary>
         private void cbxAtStart_DropDownClosed(object sender, EventArgs e)
         {
-            if (this.cbxAtStart.Text == null) return;
+            if (string.IsNullOrEmpty(this.cbxAtStart.Text)) return;
             ConfigVal.AutoTest.StartStep = int.Parse(this.cbxAtStart.Text);
         }
 
         private void cbxAtEnd_DropDownClosed(object sender, EventArgs e)
         {
-            if (this.cbxAtEnd.Text == null) return;
+            if (string.IsNullOrEmpty(this.cbxAtEnd.Text)) return;
             ConfigVal.AutoTest.EndStep = int.Parse(this.cbxAtEnd.Text);
         }
 
@@ -289,7 +290,7 @@ namespace CalnoNix
 
         private void cbxAtTestType_DropDownClosed(object sender, EventArgs e)
         {
-            if (this.cbxAtTestType.Text == null) return;
+            if (string.IsNullOrEmpty(this.cbxAtTestType.Text)) return;
 
             // Enum.Parse throws if the text is not an AutoTestType member name.
             ConfigVal.AutoTest.TestType = (AutoTestType)Enum.Parse(typeof(AutoTestType), this.cbxAtTestType.Text);
@@ -792,24 +793,25 @@ namespace CalnoNix
                                         this.dgvAtData.CurrentRow.Cells["实际值"].Value = Item.ActualVal;
                                         this.dgvAtData.CurrentRow.Cells["通过"].Value = Item.TestResult;
                                     }));
-                                    // Here the advance and the re-enable sit inside the try, so
-                                    // they only run when the reply parses as a number.
-                                    this.Invoke(new Action(() =>
-                                    {
-                                        if (rowId < this.dgvAtData.Rows.Count - 1)
-                                        {
-                                            this.dgvAtData.Rows[rowId + 1].Selected = true;
-                                            this.dgvAtData.CurrentCell = this.dgvAtData.Rows[rowId + 1].Cells[0];
-                                        }
-                                        else
-                                        {
-                                            this.dgvAtData.Rows[0].Selected = true;
-                                            this.dgvAtData.CurrentCell = this.dgvAtData.Rows[0].Cells[0];
-                                        }
-                                        this.btnAtStep.Enabled = true;
-                                    }));
                                 }
                                 catch { }
+
+                                // As for voltage, the selection advances and the button is
+                                // re-enabled even when the reply fails to parse.
+                                this.Invoke(new Action(() =>
+                                {
+                                    if (rowId < this.dgvAtData.Rows.Count - 1)
+                                    {
+                                        this.dgvAtData.Rows[rowId + 1].Selected = true;
+                                        this.dgvAtData.CurrentCell = this.dgvAtData.Rows[rowId + 1].Cells[0];
+                                    }
+                                    else
+                                    {
+                                        this.dgvAtData.Rows[0].Selected = true;
+                                        this.dgvAtData.CurrentCell = this.dgvAtData.Rows[0].Cells[0];
+                                    }
+                                    this.btnAtStep.Enabled = true;
+                                }));
                             }
                         });
                         break;
@@ -837,22 +839,23 @@ namespace CalnoNix
                                         this.dgvAtData.CurrentRow.Cells["实际值"].Value = Item.ActualVal;
                                         this.dgvAtData.CurrentRow.Cells["通过"].Value = Item.TestResult;
                                     }));
-                                    this.Invoke(new Action(() =>
-                                    {
-                                        if (rowId < this.dgvAtData.Rows.Count - 1)
-                                        {
-                                            this.dgvAtData.Rows[rowId + 1].Selected = true;
-                                            this.dgvAtData.CurrentCell = this.dgvAtData.Rows[rowId + 1].Cells[0];
-                                        }
-                                        else
-                                        {
-                                            this.dgvAtData.Rows[0].Selected = true;
-                                            this.dgvAtData.CurrentCell = this.dgvAtData.Rows[0].Cells[0];
-                                        }
-                                        this.btnAtStep.Enabled = true;
-                                    }));
                                 }
                                 catch { }
+
+                                this.Invoke(new Action(() =>
+                                {
+                                    if (rowId < this.dgvAtData.Rows.Count - 1)
+                                    {
+                                        this.dgvAtData.Rows[rowId + 1].Selected = true;
+                                        this.dgvAtData.CurrentCell = this.dgvAtData.Rows[rowId + 1].Cells[0];
+                                    }
+                                    else
+                                    {
+                                        this.dgvAtData.Rows[0].Selected = true;
+                                        this.dgvAtData.CurrentCell = this.dgvAtData.Rows[0].Cells[0];
+                                    }
+                                    this.btnAtStep.Enabled = true;
+                                }));
                             }
                         });
                         break;
@@ -880,22 +883,23 @@ namespace CalnoNix
                                         this.dgvAtData.CurrentRow.Cells["实际值"].Value = Item.ActualVal;
                                         this.dgvAtData.CurrentRow.Cells["通过"].Value = Item.TestResult;
                                     }));
-                                    this.Invoke(new Action(() =>
-                                    {
-                                        if (rowId < this.dgvAtData.Rows.Count - 1)
-                                        {
-                                            this.dgvAtData.Rows[rowId + 1].Selected = true;
-                                            this.dgvAtData.CurrentCell = this.dgvAtData.Rows[rowId + 1].Cells[0];
-                                        }
-                                        else
-                                        {
-                                            this.dgvAtData.Rows[0].Selected = true;
-                                            this.dgvAtData.CurrentCell = this.dgvAtData.Rows[0].Cells[0];
-                                        }
-                                        this.btnAtStep.Enabled = true;
-                                    }));
                                 }
                                 catch { }
+
+                                this.Invoke(new Action(() =>
+                                {
+                                    if (rowId < this.dgvAtData.Rows.Count - 1)
+                                    {
+                                        this.dgvAtData.Rows[rowId + 1].Selected = true;
+                                        this.dgvAtData.CurrentCell = this.dgvAtData.Rows[rowId + 1].Cells[0];
+                                    }
+                                    else
+                                    {
+                                        this.dgvAtData.Rows[0].Selected = true;
+                                        this.dgvAtData.CurrentCell = this.dgvAtData.Rows[0].Cells[0];
+                                    }
+                                    this.btnAtStep.Enabled = true;
+                                }));
                             }
                         });
                         break;

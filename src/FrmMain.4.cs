@@ -40,6 +40,7 @@ namespace CalnoNix
                     Semaphore semaphore = new Semaphore(0, 1);
                     // 自动测试各项
                     AutoTestItem autoTestItem = ConfigVal.AutoTest.Item[i];
+                    int rowId = i;
                     #region 工作模式
                     // The set value is sent in the unit of the chosen mode: volts, amps, watts or
                     // ohms.
@@ -92,7 +93,7 @@ namespace CalnoNix
                                 WaitMsg = true,
                                 OnReceiveEvent = delegate(string receiveMsg)
                                 {
-                                    AutoTestRecord(i, autoTestItem, receiveMsg);
+                                    AutoTestRecord(rowId, autoTestItem, receiveMsg);
                                     semaphore.Release();
                                 }
                             });
@@ -104,7 +105,7 @@ namespace CalnoNix
                                 WaitMsg = true,
                                 OnReceiveEvent = delegate(string receiveMsg)
                                 {
-                                    AutoTestRecord(i, autoTestItem, receiveMsg);
+                                    AutoTestRecord(rowId, autoTestItem, receiveMsg);
                                     semaphore.Release();
                                 }
                             });
@@ -116,7 +117,7 @@ namespace CalnoNix
                                 WaitMsg = true,
                                 OnReceiveEvent = delegate(string receiveMsg)
                                 {
-                                    AutoTestRecord(i, autoTestItem, receiveMsg);
+                                    AutoTestRecord(rowId, autoTestItem, receiveMsg);
                                     semaphore.Release();
                                 }
                             });
@@ -128,18 +129,22 @@ namespace CalnoNix
                                 WaitMsg = true,
                                 OnReceiveEvent = delegate(string receiveMsg)
                                 {
-                                    AutoTestRecord(i, autoTestItem, receiveMsg);
+                                    AutoTestRecord(rowId, autoTestItem, receiveMsg);
                                     semaphore.Release();
                                 }
                             });
                             break;
                         default:
+                            semaphore.Release();
                             break;
                     }
                     // Blocks this worker thread until the reading's receive callback releases the
                     // semaphore, so the next step's setting is never queued before the current
-                    // measurement has answered.
-                    semaphore.WaitOne();
+                    // measurement has answered. A reply that does not come within 10 s (a serial
+                    // read that timed out is dropped by the queue) gives up on the step, so the
+                    // run still ends and switches the input off.
+                    semaphore.WaitOne(10000);
+                    semaphore.Dispose();
                     #endregion
 
                 }

@@ -327,6 +327,70 @@ namespace CalnoNix.Tests
             }
         }
 
+        [Fact]
+        public void AutoTestRangeShownIsEditedAndStepAndRunEndWhenTheLoadGivesNoNumber()
+        {
+            TestHost.Connect();
+            Tab(2);
+            DataGridView grid = TestHost.Field<DataGridView>("dgvAtData");
+            ComboBox start = TestHost.Field<ComboBox>("cbxAtStart");
+            IPortHelper link = ConfigVal.sp;
+            SilentPort silent = new SilentPort() { Reply = "" };
+            try
+            {
+                Pick("cbxAtCnt", 3);
+                TestHost.Click("btnAtClr");
+                // Closing the drop-down with nothing picked keeps the stored start step.
+                TestHost.Ui(() => start.SelectedIndex = -1);
+                TestHost.Raise(start, "OnDropDownClosed", EventArgs.Empty);
+                Assert.Equal(1, ConfigVal.AutoTest.StartStep);
+                // Steps 1..2 picked without opening the drop-down (as the keyboard does).
+                TestHost.Ui(() => start.SelectedItem = 1);
+                TestHost.Ui(() => TestHost.Field<ComboBox>("cbxAtEnd").SelectedItem = 2);
+                Tick("chkAtTestItem");
+                Pick("cbxAtTestType", "C");
+                TestHost.Click("btnAtSet");
+                Assert.Equal(new object[] { "C", "C", "V" }, Column(grid, "测量项"));
+
+                // A reply that is not a number still moves Step on to the next row.
+                TestHost.Ui(() => grid.CurrentCell = grid.Rows[0].Cells[0]);
+                ConfigVal.sp = silent;
+                TestHost.Click("btnAtStep");
+                TestHost.WaitFor(() => TestHost.Field<Button>("btnAtStep").Enabled && grid.CurrentRow.Index == 1);
+
+                // A load that never answers still lets Run end and switch the input off.
+                Pick("cbxAtCnt", 1);
+                silent.Reply = null;
+                TestHost.Click("btnAtRun");
+                TestHost.WaitFor(() => TestHost.Field<Button>("btnAtRun").Enabled, 20000);
+                TestHost.WaitFor(() => { lock (silent.Sent) return silent.Sent.Contains("INPUT 0"); });
+            }
+            finally
+            {
+                ConfigVal.sp = link;
+                Pick("cbxAtCnt", 10);
+                TestHost.Click("btnAtClr");
+                AutoTest.Save();
+                Tab(0);
+            }
+        }
+
+        /// <summary>
+        /// A linked port whose load gives Reply to every query, or, with Reply null, never answers
+        /// (the read throws, as a serial read does on its timeout).
+        /// </summary>
+        class SilentPort : IPortHelper
+        {
+            public string Reply;
+            public List<string> Sent = new List<string>();
+            public bool IsLink { get { return true; } }
+            public void Link() { }
+            public void Unlink() { }
+            public void SendMsg(string str) { lock (Sent) Sent.Add(str); }
+            public string ReadMsg() { if (Reply == null) throw new TimeoutException(); return Reply; }
+            public string SendAndRead(string msg) { SendMsg(msg); return ReadMsg(); }
+        }
+
         /// <summary>
         /// The three steps of the batch edit, as the grid shows them.
         /// </summary>
