@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -604,7 +605,7 @@ namespace CalnoNix
         private void ShowReading(TextBox txt, string recMsg)
         {
             double val = 0;
-            if (!double.TryParse(recMsg, out val))
+            if (!double.TryParse(recMsg, NumberStyles.Float, CultureInfo.InvariantCulture, out val))
             {
                 return;
             }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Timers;
 using System.Windows.Forms;
 
@@ -237,7 +238,7 @@ namespace CalnoNix
                             {
                                 // An unparsable reading is charted as 0, so the chart still gets
                                 // one point per reply.
-                                ucChartVolt.AddPoint(DateTime.Now, double.Parse(recMsg));
+                                ucChartVolt.AddPoint(DateTime.Now, double.Parse(recMsg, CultureInfo.InvariantCulture));
                             }
                             catch
                             {
@@ -262,7 +263,7 @@ namespace CalnoNix
                             txtCurrent.Text = recMsg;
                             try
                             {
-                                ucChartCurrent.AddPoint(DateTime.Now, double.Parse(recMsg));
+                                ucChartCurrent.AddPoint(DateTime.Now, double.Parse(recMsg, CultureInfo.InvariantCulture));
                             }
                             catch
                             {

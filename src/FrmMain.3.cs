@@ -1,6 +1,7 @@
 namespace CalnoNix
 {
     using System;
+    using System.Globalization;
     using System.Threading;
     using System.Windows.Forms;
     using System.Windows.Forms.DataVisualization.Charting;
@@ -727,7 +728,7 @@ namespace CalnoNix
                             {
                                 try
                                 {
-                                    double actualVal = double.Parse(recMsg);
+                                    double actualVal = double.Parse(recMsg, CultureInfo.InvariantCulture);
                                     Item.ActualVal = actualVal;
                                     // Both limits are inclusive. With MinVal 4.9 and MaxVal 5.1, a
                                     // reading of 5.1 passes.
@@ -778,7 +779,7 @@ namespace CalnoNix
                             {
                                 try
                                 {
-                                    double actualVal = double.Parse(recMsg);
+                                    double actualVal = double.Parse(recMsg, CultureInfo.InvariantCulture);
                                     Item.ActualVal = actualVal;
                                     if (actualVal >= Item.MinVal && actualVal <= Item.MaxVal)
                                     {
@@ -824,7 +825,7 @@ namespace CalnoNix
                             {
                                 try
                                 {
-                                    double actualVal = double.Parse(recMsg);
+                                    double actualVal = double.Parse(recMsg, CultureInfo.InvariantCulture);
                                     Item.ActualVal = actualVal;
                                     if (actualVal >= Item.MinVal && actualVal <= Item.MaxVal)
                                     {
@@ -868,7 +869,7 @@ namespace CalnoNix
                             {
                                 try
                                 {
-                                    double actualVal = double.Parse(recMsg);
+                                    double actualVal = double.Parse(recMsg, CultureInfo.InvariantCulture);
                                     Item.ActualVal = actualVal;
                                     if (actualVal >= Item.MinVal && actualVal <= Item.MaxVal)
                                     {

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using System.IO.Ports;
 using System.Threading;
@@ -174,7 +175,7 @@ namespace CalnoNix
         {
             try
             {
-                item.ActualVal = double.Parse(recMsg);
+                item.ActualVal = double.Parse(recMsg, CultureInfo.InvariantCulture);
                 item.TestResult = (item.ActualVal >= item.MinVal && item.ActualVal <= item.MaxVal) ? "Pass" : "Fail";
                 this.Invoke(new Action(() =>
                 {

@@ -1,3 +1,5 @@
+using System.Globalization;
+
 namespace CalnoNix
 {
     /// <summary>
@@ -123,27 +125,27 @@ namespace CalnoNix
         //设定电压
         public static string SetVolt(double dVal)
         {
-            // {0} writes the double using the current culture's number format. SetRes, SetCurrent,
-            // SetPower and the BATT setters do the same.
-            return string.Format("VOLTage {0}", dVal);
+            // {0} writes the double with a decimal point whatever the PC's culture, as the load
+            // reads it. SetRes, SetCurrent, SetPower, the BATT and the DYN setters do the same.
+            return string.Format(CultureInfo.InvariantCulture, "VOLTage {0}", dVal);
         }
 
         //设定电阻
         public static string SetRes(double dVal)
         {
-            return string.Format("RESistance {0}", dVal);
+            return string.Format(CultureInfo.InvariantCulture, "RESistance {0}", dVal);
         }
 
         //设定电流
         public static string SetCurrent(double dVal)
         {
-            return string.Format("CURRent {0}", dVal);
+            return string.Format(CultureInfo.InvariantCulture, "CURRent {0}", dVal);
         }
 
         //设定功率
         public static string SetPower(double dVal)
         {
-            return string.Format("POWer {0}", dVal);
+            return string.Format(CultureInfo.InvariantCulture, "POWer {0}", dVal);
         }
 
         //设置模式
@@ -167,7 +169,7 @@ namespace CalnoNix
         //设置截止电压
         public static string SetBattStopVolt(double dVal)
         {
-            return string.Format("BATT:STOP:VOLT {0}", dVal);
+            return string.Format(CultureInfo.InvariantCulture, "BATT:STOP:VOLT {0}", dVal);
         }
 
         //读取截止容量
@@ -179,7 +181,7 @@ namespace CalnoNix
         //设置截止容量
         public static string SetBattStopCap(double dVal)
         {
-            return string.Format("BATT:STOP:CAP {0}", dVal);
+            return string.Format(CultureInfo.InvariantCulture, "BATT:STOP:CAP {0}", dVal);
         }
 
         //读取截止时间
@@ -191,7 +193,7 @@ namespace CalnoNix
         //设置截止时间
         public static string SetBattStopTime(double dVal)
         {
-            return string.Format("BATT:STOP:TIME {0}", dVal);
+            return string.Format(CultureInfo.InvariantCulture, "BATT:STOP:TIME {0}", dVal);
         }
 
         //读取模拟方式
@@ -242,7 +244,7 @@ namespace CalnoNix
         //设置训练电压
         public static string SetBattVal(double dVal)
         {
-            return string.Format("BATT:VAL {0}", dVal);
+            return string.Format(CultureInfo.InvariantCulture, "BATT:VAL {0}", dVal);
         }
         #endregion
 
@@ -251,7 +253,7 @@ namespace CalnoNix
         //设置动态参数
         public static string SetDynamic(DynamicSet ds)
         {
-            return string.Format("DYN:PARA {0},{1},{2},{3},{4},{5}", ds.CurrA, ds.PulseWidthA, ds.RisingEdge, ds.CurrB, ds.PulseWidthB, ds.FallingEdge);
+            return string.Format(CultureInfo.InvariantCulture, "DYN:PARA {0},{1},{2},{3},{4},{5}", ds.CurrA, ds.PulseWidthA, ds.RisingEdge, ds.CurrB, ds.PulseWidthB, ds.FallingEdge);
         }
 
         //设置动态方式 CONT连续 PULS脉冲 TOGG翻转

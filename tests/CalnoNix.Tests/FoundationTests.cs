@@ -111,6 +111,22 @@ namespace CalnoNix.Tests
         }
 
         [Fact]
+        public void OrdersWriteADecimalPointInAnyCulture()
+        {
+            System.Globalization.CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal("CURRent 1.5", Orders.SetCurrent(1.5));
+                Assert.Equal("BATT:STOP:VOLT 2.75", Orders.SetBattStopVolt(2.75));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
         public void DataLogWritesTheHeaderOnceThenQuotedRows()
         {
             string file = Path.Combine(Path.GetTempPath(), "calnonix-csv", "log.csv");
