@@ -109,13 +109,12 @@ namespace CalnoNix
         {
             try
             {
-                // Save failures are swallowed; the caller gets no signal that the step list was
-                // not written.
+                // A save failure is reported in a message box.
                 SerializeHelper.Serialize<AutoTest>(ConfigVal.AutoTest, ConfigVal.AutoTestPath);
             }
-            catch
+            catch (Exception ex)
             {
-
+                System.Windows.Forms.MessageBox.Show("保存失败！" + ex.Message);
             }
         }
     }

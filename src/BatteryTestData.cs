@@ -74,13 +74,13 @@ namespace CalnoNix
         {
             try
             {
-                // Any exception is discarded, so a failed write leaves the previous file unchanged
-                // without notice.
+                // A failed write leaves the previous file unchanged and is reported in a message
+                // box.
                 SerializeHelper.Serialize<BatteryTest>(ConfigVal.BatteryTest, ConfigVal.BatteryPath);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                System.Windows.Forms.MessageBox.Show("保存失败！" + ex.Message);
             }
         }
 

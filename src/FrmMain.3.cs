@@ -617,8 +617,8 @@ namespace CalnoNix
 
         /// <summary>
         /// Loads a .pro project from the project folder, creating the folder first so the dialog
-        /// has somewhere to start. Any deserialization failure replaces the current test with an
-        /// empty AutoTest, and the grid is redrawn either way.
+        /// has somewhere to start. A file that cannot be read is reported in a message box and the
+        /// current test is kept; the grid is redrawn either way.
         /// </summary>
         private void btnAtOpenProject_Click(object sender, EventArgs e)
         {
@@ -639,17 +639,17 @@ namespace CalnoNix
             {
                 ConfigVal.AutoTest = SerializeHelper.DeSerialize<AutoTest>(openFileDialog.FileName);
             }
-            catch
+            catch (Exception ex)
             {
-                ConfigVal.AutoTest = new AutoTest();
+                MessageBox.Show("打开失败！" + ex.Message);
             }
 
             this.AutoTestShowUpdate();
         }
 
         /// <summary>
-        /// Saves the current test to a .pro file. Write or serialization errors are ignored, so a
-        /// failed save leaves no message.
+        /// Saves the current test to a .pro file. Write or serialization errors are reported in a
+        /// message box.
         /// </summary>
         private void btnAtSaveProject_Click(object sender, EventArgs e)
         {
@@ -670,8 +670,9 @@ namespace CalnoNix
             {
                 SerializeHelper.Serialize<AutoTest>(ConfigVal.AutoTest, saveFileDialog.FileName);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("保存失败！" + ex.Message);
             }
         }
 

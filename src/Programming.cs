@@ -12,8 +12,7 @@ namespace CalnoNix
     class Programming
     {
         /// <summary>
-        /// A failed write does not reach the caller, because both this method and
-        /// SerializeHelper.Serialize catch the error.
+        /// A failed write is reported in a message box, and the caller goes on.
         /// </summary>
         public static void Save()
         {
@@ -23,7 +22,7 @@ namespace CalnoNix
             }
             catch (Exception ex)
             {
-
+                System.Windows.Forms.MessageBox.Show("保存失败！" + ex.Message);
             }
         }
 

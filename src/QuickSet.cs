@@ -84,15 +84,14 @@ namespace CalnoNix
         //保存文件
         public static void Save()
         {
-            // Errors are swallowed here and inside Serialize, so a failed save leaves the old file
-            // state and gives no signal.
+            // A failed save leaves the old file state and is reported in a message box.
             try
             {
                 SerializeHelper.Serialize<QuickSet>(ConfigVal.quickSet, ConfigVal.QuickPath);
             }
             catch (Exception ex)
             {
-
+                System.Windows.Forms.MessageBox.Show("保存失败！" + ex.Message);
             }
         }
 

@@ -17,19 +17,22 @@ namespace CalnoNix
             {
                 DataContractSerializer serializer = new DataContractSerializer(typeof(T));
                 // FileMode.Create empties an existing file before anything is written.
-                Stream fileStream = new FileStream(filePath, FileMode.Create, FileAccess.Write, FileShare.None);
+                using (Stream fileStream = new FileStream(filePath, FileMode.Create, FileAccess.Write, FileShare.None))
+                {
                 serializer.WriteObject(fileStream, o); //序列化对象
                 fileStream.Flush();
                 fileStream.Close(); 
+                }
             }
             catch (Exception ex)
             { 
+                throw;
             }
         }
 
         /// <summary>
-        /// Unlike Serialize, this passes errors on to the caller. Both Init methods catch them and
-        /// fall back to defaults.
+        /// Like Serialize, this passes errors on to the caller. The Init methods catch them and
+        /// fall back to defaults; the Save methods report them.
         /// </summary>
         public static T DeSerialize<T>(string filePath)
         {

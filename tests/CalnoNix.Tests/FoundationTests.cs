@@ -108,6 +108,8 @@ namespace CalnoNix.Tests
             // The next Save overwrites the bad file.
             AutoTest.Save();
             Assert.Equal(10, SerializeHelper.DeSerialize<AutoTest>(ConfigVal.AutoTestPath).TotalCnt);
+            // A file that cannot be written is an error for the caller, not a silent loss.
+            Assert.ThrowsAny<Exception>(() => SerializeHelper.Serialize<AutoTest>(ConfigVal.AutoTest, Path.GetTempPath()));
         }
 
         [Fact]
