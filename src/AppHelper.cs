@@ -75,8 +75,12 @@ namespace CalnoNix
         /// <returns></returns>
         public static bool Exist(string appKey)
         {
-            // GetValue never returns null, so this always returns true, even for absent keys.
-            if (GetValue(appKey) == null)
+            // GetValue gives "" for an absent key and for an empty value alike, so the element
+            // itself is looked up, as GetValue does.
+            XmlDocument doc = new XmlDocument();
+            doc.XmlResolver = null;
+            doc.Load(AppPath);
+            if (doc.SelectSingleNode("//appSettings").SelectSingleNode("//add[@key='" + appKey + "']") == null)
                 return false;
             else
                 return true;

@@ -22,6 +22,8 @@ namespace CalnoNix.Tests
             ConfigVal.SavePath = "/tmp/calnonix-data";
             ConfigVal.SaveCycle = "500";
             Assert.Equal("19200", AppHelper.GetValue("Baud"));
+            Assert.True(AppHelper.Exist("SavePath"));
+            Assert.False(AppHelper.Exist("NoSuchKey"));
 
             ConfigVal.Init();
             Assert.Equal("/dev/ttyUSB9", ConfigVal.Com);
