@@ -108,6 +108,7 @@ namespace CalnoNix
         {
             FrmSet frmSet = new FrmSet();
             frmSet.ShowDialog();
+            frmSet.Dispose();
             // int.Parse throws if SaveCycle is not a whole number.
             ConfigVal.timerSave.Interval = int.Parse(ConfigVal.SaveCycle);
         }
@@ -586,6 +587,7 @@ namespace CalnoNix
                     // Labels are redrawn only when the edit dialog returns OK.
                     QuickSetShowUpdate();
                 }
+                frmSetHotKey.Dispose();
             }
             else if (e.Button == MouseButtons.Left)
             {

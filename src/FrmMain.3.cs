@@ -490,10 +490,13 @@ namespace CalnoNix
                                     break;
                             }
                         }
-                        catch { }
+                        catch (Exception ex)
+                        {
+                            if (!(ex is ThreadAbortException)) this.BeginInvoke(new Action(() => MessageBox.Show("运行失败！" + ex.Message)));
+                        }
 
                         // Reached after the list finishes or after an exception the catch
-                        // swallows. It re-enables Run, stops logging and switches the input off. A
+                        // reports. It re-enables Run, stops logging and switches the input off. A
                         // ThreadAbortException is re-raised at the end of the catch, so an abort
                         // skips these lines and btnPgStop_Click does the same cleanup itself.
                         this.Invoke(new Action(() =>
