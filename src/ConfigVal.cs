@@ -42,7 +42,7 @@ namespace CalnoNix
         /// <summary>
         /// 通讯端口
         /// </summary>
-        public static IPortHelper sp { get; set; }
+        public static IPortHelper PortHelper { get; set; }
         /// <summary>
         /// 工作模式
         /// </summary>

@@ -455,7 +455,7 @@ namespace CalnoNix
         /// </summary>
         private void btnBtRun_Click(object sender, EventArgs e)
         {
-            if (ConfigVal.sp == null || !ConfigVal.sp.IsLink || evStop != null)
+            if (ConfigVal.PortHelper == null || !ConfigVal.PortHelper.IsLink || evStop != null)
             {
                 return;
             }

@@ -13,7 +13,7 @@ namespace CalnoNix
         private void btnAtRun_Click(object sender, EventArgs e)
         {
             // With no device link nothing is queued and the button stays enabled.
-            if (!ConfigVal.sp.IsLink)
+            if (!ConfigVal.PortHelper.IsLink)
             {
                 return;
             }
@@ -190,7 +190,7 @@ namespace CalnoNix
 
         private void btnBattery_Click(object sender, EventArgs e)
         {
-            if (ConfigVal.sp.IsLink)
+            if (ConfigVal.PortHelper.IsLink)
             {
                 // Polling stops while the modal battery window owns the device, so the two forms
                 // do not interleave commands.
@@ -200,7 +200,7 @@ namespace CalnoNix
             fb.ShowDialog();
             // The link is checked again after the dialog closes, so polling resumes only if the
             // device is still connected.
-            if (ConfigVal.sp.IsLink)
+            if (ConfigVal.PortHelper.IsLink)
             {
                 timerRead.Start();
             }

@@ -159,10 +159,10 @@ namespace CalnoNix
             this.cbxPgEnd = new System.Windows.Forms.ComboBox();
             this.chkPgSet = new System.Windows.Forms.CheckBox();
             this.txtPgFrom = new System.Windows.Forms.TextBox();
-            this.txtPgStartUnit = new System.Windows.Forms.Label();
+            this.lbPgStartUnit = new System.Windows.Forms.Label();
             this.label32 = new System.Windows.Forms.Label();
             this.txtPgTo = new System.Windows.Forms.TextBox();
-            this.txtPgEndUnit = new System.Windows.Forms.Label();
+            this.lbPgEndUnit = new System.Windows.Forms.Label();
             this.chkPgDelay = new System.Windows.Forms.CheckBox();
             this.txtPgDelay = new System.Windows.Forms.TextBox();
             this.label8 = new System.Windows.Forms.Label();
@@ -1740,10 +1740,10 @@ namespace CalnoNix
             this.panel26.Controls.Add(this.cbxPgEnd);
             this.panel26.Controls.Add(this.chkPgSet);
             this.panel26.Controls.Add(this.txtPgFrom);
-            this.panel26.Controls.Add(this.txtPgStartUnit);
+            this.panel26.Controls.Add(this.lbPgStartUnit);
             this.panel26.Controls.Add(this.label32);
             this.panel26.Controls.Add(this.txtPgTo);
-            this.panel26.Controls.Add(this.txtPgEndUnit);
+            this.panel26.Controls.Add(this.lbPgEndUnit);
             this.panel26.Controls.Add(this.chkPgDelay);
             this.panel26.Controls.Add(this.txtPgDelay);
             this.panel26.Controls.Add(this.label8);
@@ -1811,14 +1811,14 @@ namespace CalnoNix
             this.txtPgFrom.TabIndex = 5;
             this.txtPgFrom.TextChanged += new System.EventHandler(this.txtPgFrom_TextChanged);
             // 
-            // txtPgStartUnit
+            // lbPgStartUnit
             // 
-            this.txtPgStartUnit.Location = new System.Drawing.Point(132, 60);
-            this.txtPgStartUnit.Name = "txtPgStartUnit";
-            this.txtPgStartUnit.Size = new System.Drawing.Size(18, 22);
-            this.txtPgStartUnit.TabIndex = 6;
-            this.txtPgStartUnit.Text = "V";
-            this.txtPgStartUnit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lbPgStartUnit.Location = new System.Drawing.Point(132, 60);
+            this.lbPgStartUnit.Name = "lbPgStartUnit";
+            this.lbPgStartUnit.Size = new System.Drawing.Size(18, 22);
+            this.lbPgStartUnit.TabIndex = 6;
+            this.lbPgStartUnit.Text = "V";
+            this.lbPgStartUnit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // label32
             // 
@@ -1837,14 +1837,14 @@ namespace CalnoNix
             this.txtPgTo.TabIndex = 8;
             this.txtPgTo.TextChanged += new System.EventHandler(this.txtPgTo_TextChanged);
             // 
-            // txtPgEndUnit
+            // lbPgEndUnit
             // 
-            this.txtPgEndUnit.Location = new System.Drawing.Point(240, 60);
-            this.txtPgEndUnit.Name = "txtPgEndUnit";
-            this.txtPgEndUnit.Size = new System.Drawing.Size(18, 22);
-            this.txtPgEndUnit.TabIndex = 9;
-            this.txtPgEndUnit.Text = "V";
-            this.txtPgEndUnit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            this.lbPgEndUnit.Location = new System.Drawing.Point(240, 60);
+            this.lbPgEndUnit.Name = "lbPgEndUnit";
+            this.lbPgEndUnit.Size = new System.Drawing.Size(18, 22);
+            this.lbPgEndUnit.TabIndex = 9;
+            this.lbPgEndUnit.Text = "V";
+            this.lbPgEndUnit.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
             // chkPgDelay
             // 

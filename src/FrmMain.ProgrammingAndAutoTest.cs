@@ -366,7 +366,7 @@ namespace CalnoNix
         /// </summary>
         private void btnPgRun_Click(object sender, EventArgs e)
         {
-            if (!ConfigVal.sp.IsLink)
+            if (!ConfigVal.PortHelper.IsLink)
                 return;
 
             this.btnPgRun.Enabled = false;
@@ -686,7 +686,7 @@ namespace CalnoNix
         /// </summary>
         private void btnAtStep_Click(object sender, EventArgs e)
         {
-            if (!ConfigVal.sp.IsLink)
+            if (!ConfigVal.PortHelper.IsLink)
                 return;
 
             this.btnAtStep.Enabled = false;

@@ -16,7 +16,7 @@ namespace CalnoNix
             try
             {
                 //未连接，直接返回
-                if (!ConfigVal.sp.IsLink)
+                if (!ConfigVal.PortHelper.IsLink)
                 {
                     return;
                 }
@@ -409,7 +409,7 @@ namespace CalnoNix
         /// </summary>
         private void btnDynamic_MouseDown(object sender, MouseEventArgs e)
         {
-            if (!ConfigVal.sp.IsLink)
+            if (!ConfigVal.PortHelper.IsLink)
             {
                 return;
             }
@@ -431,7 +431,7 @@ namespace CalnoNix
         private void btnRunDynamic_Click(object sender, EventArgs e)
         {
             //未连接，直接返回
-            if (!ConfigVal.sp.IsLink)
+            if (!ConfigVal.PortHelper.IsLink)
             {
                 return;
             }
@@ -465,7 +465,7 @@ namespace CalnoNix
         private void btnStopDynamic_Click(object sender, EventArgs e)
         {
             //未连接，直接返回
-            if (!ConfigVal.sp.IsLink)
+            if (!ConfigVal.PortHelper.IsLink)
             {
                 return;
             }

@@ -119,7 +119,7 @@ namespace CalnoNix
         /// </summary>
         private void timerRead_Tick(object sender, EventArgs e)
         {
-            if (!ConfigVal.sp.IsLink)
+            if (!ConfigVal.PortHelper.IsLink)
             {
                 return;
             }
@@ -475,7 +475,7 @@ namespace CalnoNix
         /// </summary>
         private void cbxTestMode_DropDownClosed(object sender, EventArgs e)
         {
-            if (!ConfigVal.sp.IsLink)
+            if (!ConfigVal.PortHelper.IsLink)
             {
                 return;
             }
@@ -572,7 +572,7 @@ namespace CalnoNix
         /// </summary>
         private void btnHotKey_MouseDown(object sender, MouseEventArgs e)
         {
-            if (!ConfigVal.sp.IsLink)
+            if (!ConfigVal.PortHelper.IsLink)
             {
                 return;
             }
@@ -826,7 +826,7 @@ namespace CalnoNix
         /// </summary>
         private void picInputStatus_Click(object sender, EventArgs e)
         {
-            if (!ConfigVal.sp.IsLink)
+            if (!ConfigVal.PortHelper.IsLink)
             {
                 return;
             }

@@ -212,8 +212,8 @@ namespace CalnoNix
         private ComboBox cbxAtCnt;
         private Label label29;
         private Label label32;
-        private Label txtPgStartUnit;
-        private Label txtPgEndUnit;
+        private Label lbPgStartUnit;
+        private Label lbPgEndUnit;
         private ToolStripStatusLabel stxtModel;
         private ProgressBar barScan;
         private Button btnAtStep;
@@ -263,7 +263,7 @@ namespace CalnoNix
         /// </summary>
         private void btnLink_Click(object sender, EventArgs e)
         {
-            if(ConfigVal.sp == null || !ConfigVal.sp.IsLink)
+            if(ConfigVal.PortHelper == null || !ConfigVal.PortHelper.IsLink)
             {
                 ConfigVal.modeType = ModeType.NULL;
 
@@ -271,10 +271,10 @@ namespace CalnoNix
                 {
                     try
                     {
-                        // ConfigVal.sp must be set before Link and before queuing the version
+                        // ConfigVal.PortHelper must be set before Link and before queuing the version
                         // query, because the message queue and the watchdog thread below both
-                        // reach the port only through ConfigVal.sp.
-                        ConfigVal.sp = tph;
+                        // reach the port only through ConfigVal.PortHelper.
+                        ConfigVal.PortHelper = tph;
                         // The network link always uses port 502; only the server address comes
                         // from the settings.
                         tph.iPort = 502;
@@ -306,11 +306,11 @@ namespace CalnoNix
                         new Thread(delegate ()
                         {
                             Thread.Sleep(1000);
-                            if (!ConfigVal.sp.IsLink)
+                            if (!ConfigVal.PortHelper.IsLink)
                             {
                                 this.Invoke(new Action(() =>
                                 {
-                                    ConfigVal.sp.Unlink();
+                                    ConfigVal.PortHelper.Unlink();
                                     MessageBox.Show("连接失败！");
                                 }));
                             }
@@ -325,7 +325,7 @@ namespace CalnoNix
                 {
                     try
                     {
-                        ConfigVal.sp = sph;
+                        ConfigVal.PortHelper = sph;
                         sph.PortName = ConfigVal.Com;
                         // Baud is stored as a string, so a value that is not a number throws here
                         // and the catch below reports it as a connection failure.
@@ -351,11 +351,11 @@ namespace CalnoNix
                         new Thread(delegate ()
                         {
                             Thread.Sleep(1000);
-                            if(!ConfigVal.sp.IsLink)
+                            if(!ConfigVal.PortHelper.IsLink)
                             {
                                 this.Invoke(new Action(() =>
                                 {
-                                    ConfigVal.sp.Unlink();
+                                    ConfigVal.PortHelper.Unlink();
                                     MessageBox.Show("连接失败！");
                                 }));
                             }
@@ -373,7 +373,7 @@ namespace CalnoNix
                 // port.
                 timerRead.Stop();
 
-                ConfigVal.sp.Unlink();
+                ConfigVal.PortHelper.Unlink();
                 btnLink.Image = Properties.Resources.switch_off;
 
                 //状态指示灯
@@ -401,7 +401,7 @@ namespace CalnoNix
         {
             ConfigVal.Init();           // 系统配置初始化
             MsgProcess.Init();
-            ConfigVal.sp = sph;         // 默认串口, so the handlers find a port before the first Link
+            ConfigVal.PortHelper = sph;         // 默认串口, so the handlers find a port before the first Link
             sph.OnSend = OnSend;        // TX/RX指示灯
             sph.OnReceive = OnReceive;
             QuickSet.Init();
@@ -609,7 +609,7 @@ namespace CalnoNix
                 chkPgSet.Checked = ConfigVal.programming.CVProg.bSetVal;
                 txtPgFrom.Text = ConfigVal.programming.CVProg.From.ToString("0.000");
                 txtPgTo.Text = ConfigVal.programming.CVProg.To.ToString("0.000");
-                txtPgStartUnit.Text = txtPgEndUnit.Text = "V";
+                lbPgStartUnit.Text = lbPgEndUnit.Text = "V";
                 #endregion
             }
             else if (ConfigVal.modeType == ModeType.CURRENT)
@@ -643,7 +643,7 @@ namespace CalnoNix
                 chkPgSet.Checked = ConfigVal.programming.CCProg.bSetVal;
                 txtPgFrom.Text = ConfigVal.programming.CCProg.From.ToString("0.000");
                 txtPgTo.Text = ConfigVal.programming.CCProg.To.ToString("0.000");
-                txtPgStartUnit.Text = txtPgEndUnit.Text = "A";
+                lbPgStartUnit.Text = lbPgEndUnit.Text = "A";
                 #endregion
             }
             else if (ConfigVal.modeType == ModeType.POWER)
@@ -677,7 +677,7 @@ namespace CalnoNix
                 chkPgSet.Checked = ConfigVal.programming.CWProg.bSetVal;
                 txtPgFrom.Text = ConfigVal.programming.CWProg.From.ToString("0.000");
                 txtPgTo.Text = ConfigVal.programming.CWProg.To.ToString("0.000");
-                txtPgStartUnit.Text = txtPgEndUnit.Text = "W";
+                lbPgStartUnit.Text = lbPgEndUnit.Text = "W";
                 #endregion
             }
             else if (ConfigVal.modeType == ModeType.RESISTANCE)
@@ -711,7 +711,7 @@ namespace CalnoNix
                 chkPgSet.Checked = ConfigVal.programming.CRProg.bSetVal;
                 txtPgFrom.Text = ConfigVal.programming.CRProg.From.ToString("0.000");
                 txtPgTo.Text = ConfigVal.programming.CRProg.To.ToString("0.000");
-                txtPgStartUnit.Text = txtPgEndUnit.Text = "Ω";
+                lbPgStartUnit.Text = lbPgEndUnit.Text = "Ω";
                 #endregion
             }
         }

@@ -27,7 +27,7 @@ namespace CalnoNix
 
     /// <summary>
     /// 消息队列: one background thread sends the messages in the order they were added through
-    /// ConfigVal.sp.
+    /// ConfigVal.PortHelper.
     /// </summary>
     class MsgProcess
     {
@@ -67,7 +67,7 @@ namespace CalnoNix
                 {
                     if (msg.WaitMsg)
                     {
-                        string recMsg = ConfigVal.sp.SendAndRead(msg.SendMsg);
+                        string recMsg = ConfigVal.PortHelper.SendAndRead(msg.SendMsg);
                         if (msg.OnReceiveEvent != null)
                         {
                             msg.OnReceiveEvent(recMsg);
@@ -75,7 +75,7 @@ namespace CalnoNix
                     }
                     else
                     {
-                        ConfigVal.sp.SendMsg(msg.SendMsg);
+                        ConfigVal.PortHelper.SendMsg(msg.SendMsg);
                     }
                 }
                 catch

@@ -53,7 +53,7 @@ namespace CalnoNix
 
         private void picSwitch_Click(object sender, EventArgs e)
         {
-            if (strOrderOn == null || ConfigVal.sp == null || !ConfigVal.sp.IsLink)
+            if (strOrderOn == null || ConfigVal.PortHelper == null || !ConfigVal.PortHelper.IsLink)
             {
                 return;
             }

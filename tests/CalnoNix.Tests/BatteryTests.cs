@@ -176,7 +176,7 @@ namespace CalnoNix.Tests
         [Fact]
         public void WithoutALinkRunSendsNothingAndPollingStaysOff()
         {
-            bool linked = Ui(() => ConfigVal.sp.IsLink);
+            bool linked = Ui(() => ConfigVal.PortHelper.IsLink);
             if (linked)
             {
                 Ui(() => Field<ToolStripButton>("btnLink").PerformClick());

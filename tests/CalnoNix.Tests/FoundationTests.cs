@@ -146,9 +146,9 @@ namespace CalnoNix.Tests
         public void TcpLinkAnswersThroughTheMessageQueue()
         {
             TcpHelper tph = new TcpHelper() { server = "127.0.0.1", iPort = 502 };
-            IPortHelper old = ConfigVal.sp;
+            IPortHelper old = ConfigVal.PortHelper;
             tph.Link();
-            ConfigVal.sp = tph;
+            ConfigVal.PortHelper = tph;
             try
             {
                 MsgProcess.Init();
@@ -165,7 +165,7 @@ namespace CalnoNix.Tests
             }
             finally
             {
-                ConfigVal.sp = old;
+                ConfigVal.PortHelper = old;
                 tph.Unlink();
             }
             Assert.False(tph.IsLink);
@@ -174,9 +174,9 @@ namespace CalnoNix.Tests
         [Fact]
         public void QueueOutlivesAnErrorOnOneMessage()
         {
-            IPortHelper old = ConfigVal.sp;
+            IPortHelper old = ConfigVal.PortHelper;
             SerialPortHelper closed = new SerialPortHelper();
-            ConfigVal.sp = closed;
+            ConfigVal.PortHelper = closed;
             try
             {
                 MsgProcess.Init();
@@ -186,7 +186,7 @@ namespace CalnoNix.Tests
                 Thread.Sleep(300);
                 TcpHelper tph = new TcpHelper() { server = "127.0.0.1", iPort = 502 };
                 tph.Link();
-                ConfigVal.sp = tph;
+                ConfigVal.PortHelper = tph;
                 ManualResetEvent done = new ManualResetEvent(false);
                 MsgProcess.AddMsg(new MsgStruct() { SendMsg = Orders.GetMode(), WaitMsg = true, OnReceiveEvent = (recMsg) => done.Set() });
                 Assert.False(answered);
@@ -195,7 +195,7 @@ namespace CalnoNix.Tests
             }
             finally
             {
-                ConfigVal.sp = old;
+                ConfigVal.PortHelper = old;
             }
         }
 

@@ -42,7 +42,7 @@ namespace CalnoNix.Tests
             WaitFor(() => Load.Received().Contains("MEASure:CURRent?"));
 
             Ui(() => Field<ToolStripButton>("btnLink").PerformClick());
-            Assert.False(Ui(() => ConfigVal.sp.IsLink));
+            Assert.False(Ui(() => ConfigVal.PortHelper.IsLink));
             Assert.False(Ui(() => Field<Timer>("timerRead").Enabled));
             Assert.Equal(Color.DimGray, Lamp("ucStatusCC"));
             Assert.Equal(Color.DimGray, Lamp("ucStatusTX"));
@@ -71,7 +71,7 @@ namespace CalnoNix.Tests
                     });
                 }
                 Assert.True(shown > 0);
-                Assert.False(Ui(() => ConfigVal.sp.IsLink));
+                Assert.False(Ui(() => ConfigVal.PortHelper.IsLink));
                 Assert.False(Ui(() => Field<Timer>("timerRead").Enabled));
             }
             finally
@@ -84,7 +84,7 @@ namespace CalnoNix.Tests
         public void LinkConnectsOverTheSerialPortAndBlinksTxAndRx()
         {
             StartPty();
-            if (Ui(() => ConfigVal.sp.IsLink))
+            if (Ui(() => ConfigVal.PortHelper.IsLink))
             {
                 Ui(() => Field<ToolStripButton>("btnLink").PerformClick());
             }
@@ -99,7 +99,7 @@ namespace CalnoNix.Tests
                 WaitFor(() => Lamp("ucStatusRX") == Color.Lime);
                 System.Threading.Thread.Sleep(1200);
                 Ui(() => Field<ToolStripButton>("btnLink").PerformClick());
-                Assert.False(Ui(() => ConfigVal.sp.IsLink));
+                Assert.False(Ui(() => ConfigVal.PortHelper.IsLink));
             }
             finally
             {

@@ -334,7 +334,7 @@ namespace CalnoNix.Tests
             Tab(2);
             DataGridView grid = TestHost.Field<DataGridView>("dgvAtData");
             ComboBox start = TestHost.Field<ComboBox>("cbxAtStart");
-            IPortHelper link = ConfigVal.sp;
+            IPortHelper link = ConfigVal.PortHelper;
             SilentPort silent = new SilentPort() { Reply = "" };
             try
             {
@@ -354,7 +354,7 @@ namespace CalnoNix.Tests
 
                 // A reply that is not a number still moves Step on to the next row.
                 TestHost.Ui(() => grid.CurrentCell = grid.Rows[0].Cells[0]);
-                ConfigVal.sp = silent;
+                ConfigVal.PortHelper = silent;
                 TestHost.Click("btnAtStep");
                 TestHost.WaitFor(() => TestHost.Field<Button>("btnAtStep").Enabled && grid.CurrentRow.Index == 1);
 
@@ -367,7 +367,7 @@ namespace CalnoNix.Tests
             }
             finally
             {
-                ConfigVal.sp = link;
+                ConfigVal.PortHelper = link;
                 Pick("cbxAtCnt", 10);
                 TestHost.Click("btnAtClr");
                 AutoTest.Save();

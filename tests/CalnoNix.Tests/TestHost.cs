@@ -153,13 +153,13 @@ namespace CalnoNix.Tests
         public static void Connect()
         {
             FrmMain form = Main;
-            if (!Ui(() => ConfigVal.sp.IsLink))
+            if (!Ui(() => ConfigVal.PortHelper.IsLink))
             {
                 ConfigVal.LinkType = "NET";
                 ConfigVal.IP = "127.0.0.1";
                 Ui(() => Field<ToolStripStatusLabel>("stxtModel").Text = "");
                 Ui(() => Field<ToolStripButton>("btnLink").PerformClick());
-                WaitFor(() => ConfigVal.sp.IsLink && Field<ToolStripStatusLabel>("stxtModel").Text.StartsWith("[Model]"));
+                WaitFor(() => ConfigVal.PortHelper.IsLink && Field<ToolStripStatusLabel>("stxtModel").Text.StartsWith("[Model]"));
                 // Lets the link's one-second watchdog pass before a test may unlink.
                 Thread.Sleep(1200);
             }
