@@ -19,7 +19,6 @@ namespace CalnoNix
         /// Unlink closes it.
         /// </summary>
         SerialPort sp = new SerialPort();
-        private bool _isLink;
 
         /// <summary>
         /// 串口链接状态
@@ -29,8 +28,7 @@ namespace CalnoNix
             get
             {
                 // Reads the port's live open state on every access rather than a stored flag.
-                _isLink = GetState();
-                return _isLink;
+                return GetState();
             }
         }
 

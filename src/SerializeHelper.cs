@@ -13,20 +13,13 @@ namespace CalnoNix
     {
         public static void Serialize<T>(T o, string filePath)
         {
-            try
+            DataContractSerializer serializer = new DataContractSerializer(typeof(T));
+            // FileMode.Create empties an existing file before anything is written.
+            using (Stream fileStream = new FileStream(filePath, FileMode.Create, FileAccess.Write, FileShare.None))
             {
-                DataContractSerializer serializer = new DataContractSerializer(typeof(T));
-                // FileMode.Create empties an existing file before anything is written.
-                using (Stream fileStream = new FileStream(filePath, FileMode.Create, FileAccess.Write, FileShare.None))
-                {
                 serializer.WriteObject(fileStream, o); //序列化对象
                 fileStream.Flush();
                 fileStream.Close(); 
-                }
-            }
-            catch (Exception ex)
-            { 
-                throw;
             }
         }
 
@@ -36,20 +29,13 @@ namespace CalnoNix
         /// </summary>
         public static T DeSerialize<T>(string filePath)
         {
-            try
+            DataContractSerializer serializer = new DataContractSerializer(typeof(T));
+            using (Stream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
-                DataContractSerializer serializer = new DataContractSerializer(typeof(T));
-                using (Stream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.Read))
-                {
                 T obj = (T)serializer.ReadObject(fileStream);
                 fileStream.Flush();
                 fileStream.Close();
                 return obj;
-                }
-            }
-            catch (Exception ex)
-            {
-                throw ex;
             }
         }
     }
