@@ -22,14 +22,7 @@ namespace CalnoNix
         /// <returns></returns>
         public static string GetValue(string appKey)
         {
-            XmlDocument doc = new XmlDocument();
-            // Loading does not resolve external entities or DTDs.
-            doc.XmlResolver = null;
-            doc.Load(AppPath);
-            XmlNode appNode = doc.SelectSingleNode("//appSettings");
-            // The key is spliced into the XPath unescaped, so a key holding a single quote breaks
-            // the query. The leading // searches the whole document, not only appSettings.
-            XmlElement xe = (XmlElement)appNode.SelectSingleNode("//add[@key='" + appKey + "']");
+            XmlElement xe = FindKey(appKey);
             // A missing key gives an empty string, never null.
             if (xe != null)
                 return xe.GetAttribute("value");
@@ -76,14 +69,26 @@ namespace CalnoNix
         public static bool Exist(string appKey)
         {
             // GetValue gives "" for an absent key and for an empty value alike, so the element
-            // itself is looked up, as GetValue does.
-            XmlDocument doc = new XmlDocument();
-            doc.XmlResolver = null;
-            doc.Load(AppPath);
-            if (doc.SelectSingleNode("//appSettings").SelectSingleNode("//add[@key='" + appKey + "']") == null)
+            // itself is looked up.
+            if (FindKey(appKey) == null)
                 return false;
             else
                 return true;
+        }
+
+        /// <summary>
+        /// 查找键: the add element of appKey in the .config, or null.
+        /// </summary>
+        static XmlElement FindKey(string appKey)
+        {
+            XmlDocument doc = new XmlDocument();
+            // Loading does not resolve external entities or DTDs.
+            doc.XmlResolver = null;
+            doc.Load(AppPath);
+            XmlNode appNode = doc.SelectSingleNode("//appSettings");
+            // The key is spliced into the XPath unescaped, so a key holding a single quote breaks
+            // the query. The leading // searches the whole document, not only appSettings.
+            return (XmlElement)appNode.SelectSingleNode("//add[@key='" + appKey + "']");
         }
     }
 }
