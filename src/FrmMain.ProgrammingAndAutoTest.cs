@@ -17,20 +17,12 @@ namespace CalnoNix
         private void btnAtSet_Click(object sender, EventArgs e)
         {
             // These come straight from the combo box text. int.Parse throws if the text is empty
-            // or not a number. They are stored, so both passes below use the range shown even when
+            // or not a number. They are stored, so the edit below uses the range shown even when
             // it was picked without opening the drop-down.
             int StartStep = int.Parse(this.cbxAtStart.Text),
                 EndStep = int.Parse(this.cbxAtEnd.Text);
             ConfigVal.AutoTest.StartStep = StartStep;
             ConfigVal.AutoTest.EndStep = EndStep;
-
-            for (int i = StartStep; i <= EndStep; i++)
-            {
-                if (ConfigVal.AutoTest.bWorkMode)
-                {
-                    ConfigVal.AutoTest.Item[i - 1].WorkMode = ConfigVal.AutoTest.WorkMode;
-                }
-            }
 
             // The per-step increments stay zero when the range is a single step. In that case the
             // step takes the From values, because the StartStep test is checked first.
